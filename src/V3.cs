@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class V3 : MonoBehaviour {
+	public GameObject ThisDice;
+
+	/// <summary>
+	/// Adds 3 while this trigger rests on Ground; leaving the ground undoes it.
+	/// </summary>
+	void OnTriggerEnter (Collider other) {
+		if(other.tag == "Ground"){
+			ThisDice.GetComponent<Dice>().DiceVal = ThisDice.GetComponent<Dice>().DiceVal + 3;}
+	}
+
+	void OnTriggerExit(Collider other) {
+		if(other.tag == "Ground"){
+			ThisDice.GetComponent<Dice>().DiceVal = ThisDice.GetComponent<Dice>().DiceVal - 3;}
+	}
+}
