@@ -40,12 +40,11 @@ public class GameController : MonoBehaviour {
 		HealthText.text = hp.ToString ("f0");
 		PointsText.text = Points.ToString ("f0");
 
-		// This shows the value from the previous frame, because hitif is only recomputed below.
-		SkillDescrText.text = "Only " + hitif + "+ values on dices count as hits or parry";
-
 		// Skill 1 gives 5+ and skill 5 gives 1+. Skill 0 is reachable through RemoveSkill and
 		// gives 6+.
 		hitif = 6 - skill;
+
+		SkillDescrText.text = "Only " + hitif + "+ values on dices count as hits or parry";
 	}
 
 	public void AddAtt()

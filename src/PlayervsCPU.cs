@@ -74,12 +74,10 @@ public class PlayervsCPU : MonoBehaviour {
 	void Awake(){
 		// The AI never rolls dice; these four rolls fix its whole round score up front, and
 		// PlayerChange redraws them each round.
-		AIRoll = Random.Range(0, 100);
+		AIRoll = Random.Range(1, 101);
 		AIFirstHandChangce = Random.Range(0, 100);
-		// Random.Range with ints excludes the upper bound, so AISet1 and AISet2 fall in 1..5 and a
-		// face of 6 never appears in the AI's sets.
-		AISet1 = Random.Range(1, 6);
-		AISet2 = Random.Range(1, 6);
+		AISet1 = Random.Range(1, 7);
+		AISet2 = Random.Range(1, 7);
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
 		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
 		FirstHand = true;
@@ -432,10 +430,10 @@ public class PlayervsCPU : MonoBehaviour {
 	/// player.
 	/// </summary>
 	public void PlayerChange(){
-		AIRoll = Random.Range(0, 100);
+		AIRoll = Random.Range(1, 101);
 		AIFirstHandChangce = Random.Range(0, 100);
-		AISet1 = Random.Range(1, 6);
-		AISet2 = Random.Range(1, 6);
+		AISet1 = Random.Range(1, 7);
+		AISet2 = Random.Range(1, 7);
 		P1_Throw = true;
 		P2_Throw = false;
 		P2_Points = P2_Points + BestFigure;

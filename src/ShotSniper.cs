@@ -11,8 +11,7 @@ public class ShotSniper : MonoBehaviour {
 		rb.AddForce (-transform.forward * speed);
 	}
 	void OnTriggerEnter(Collider other){
-		// The integer range 1..9 excludes 10, so this test is never true.
-		if (other.tag == "Forest" && Random.Range (1, 10) > 9){
+		if (other.tag == "Forest" && Random.Range (1, 11) > 9){
 			Destroy (this.gameObject);}
 	}
 }

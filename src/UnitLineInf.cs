@@ -13,6 +13,7 @@ public class UnitLineInf : MonoBehaviour {
 	public GameObject ShotLineInfPrefab;
 
 	public void Update(){
+		ManpowerText.text = Manpower.ToString ("f0");
 		if (Manpower <= 0) {Destroy (this.gameObject);}
 
 	}
