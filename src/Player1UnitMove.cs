@@ -32,7 +32,7 @@ public class Player1UnitMove : MonoBehaviour {
 	public string NazwaUkladu;
 
 	RaycastHit hit;
-	Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+	Ray ray;
 
 	public GameObject Player1SelectedUnit;
 	public Transform Player1SelectedUnitTrensform;

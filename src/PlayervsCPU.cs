@@ -69,7 +69,7 @@ public class PlayervsCPU : MonoBehaviour {
 	public Transform Player1SelectedUnitTrensform;
 	public Vector3 CurrentPos;
 	RaycastHit hit;
-	Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+	Ray ray;
 
 	void Awake(){
 		// The AI never rolls dice; these four rolls fix its whole round score up front, and

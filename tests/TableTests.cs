@@ -88,4 +88,15 @@ public class TableTests {
 		Assert.True (table.P1WIN.activeSelf);
 		Assert.Equal (result, table.WhoWonText.text);
 	}
+
+	// Unity lets no script read Camera.main while it is made, and a scene may make its camera last.
+	[Theory]
+	[InlineData (typeof (Player1UnitMove))]
+	[InlineData (typeof (PlayervsCPU))]
+	public void ATableIsMadeBeforeTheCamera (System.Type table)
+	{
+		Game.Load ("MainMenu");
+		GameObject.Find ("Main Camera").SetActive (false);
+		Assert.IsType (table, new GameObject ("Table").AddComponent (table));
+	}
 }
