@@ -79,7 +79,7 @@ public class PlayervsCPU : MonoBehaviour {
 		AISet1 = Random.Range(1, 7);
 		AISet2 = Random.Range(1, 7);
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		FirstHand = true;
 		FirstHandYES = false;
 		P1_Points = 0;
